@@ -25,10 +25,11 @@ public class Avatar : Control
         // One pixel is taken off the width and height so the antialiased ellipse edge is not
         // clipped at the right and bottom.
         var r = new Rectangle(0, 0, Width - 1, Height - 1);
-        // string.GetHashCode is randomized per process in .NET, so the same initials can land on a
-        // different gradient after a restart. Math.Abs throws OverflowException if the hash is
-        // int.MinValue.
-        var idx = Math.Abs((Initials ?? "?").GetHashCode()) % Palette.Length;
+        // The index is folded from the characters rather than string.GetHashCode, which is randomized
+        // per process in .NET, so the same initials keep the same gradient after a restart; it is
+        // never negative.
+        var idx = 0;
+        foreach (var ch in Initials ?? "?") idx = (idx * 31 + ch) % Palette.Length;
         var (c0, c1) = Palette[idx];
         using var br = new LinearGradientBrush(r, c0, c1, 45f);
         e.Graphics.FillEllipse(br, r);
